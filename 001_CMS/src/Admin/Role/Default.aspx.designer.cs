@@ -1,0 +1,36 @@
+namespace CMS.Admin.Role {
+    
+    
+    public partial class Default {
+        
+        /// <summary>
+        /// RoleGridView 控制項。
+        /// </summary>
+        /// <remarks>
+        /// 自動產生的欄位。
+        /// 若要進行修改，請將欄位宣告從設計社群檔案
+        /// 移到程式碼後置檔案。
+        /// </remarks>
+        protected global::System.Web.UI.WebControls.GridView RoleGridView;
+        
+        /// <summary>
+        /// RoleFormView 控制項。
+        /// </summary>
+        /// <remarks>
+        /// 自動產生的欄位。
+        /// 若要進行修改，請將欄位宣告從設計社群檔案
+        /// 移到程式碼後置檔案。
+        /// </remarks>
+        protected global::System.Web.UI.WebControls.FormView RoleFormView;
+        
+        /// <summary>
+        /// RoleSqlDataSource 控制項。
+        /// </summary>
+        /// <remarks>
+        /// 自動產生的欄位。
+        /// 若要進行修改，請將欄位宣告從設計社群檔案
+        /// 移到程式碼後置檔案。
+        /// </remarks>
+        protected global::System.Web.UI.WebControls.SqlDataSource RoleSqlDataSource;
+    }
+}

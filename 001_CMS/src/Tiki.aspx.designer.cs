@@ -1,0 +1,13 @@
+namespace CMS
+{
+    public partial class tttaspx
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+
+        protected global::System.Web.UI.WebControls.TextBox TextBox1;
+
+        protected global::System.Web.UI.WebControls.Label Label1;
+
+        protected global::System.Web.UI.WebControls.Button Button1;
+    }
+}
