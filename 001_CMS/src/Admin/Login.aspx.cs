@@ -4,7 +4,7 @@ using System.Web.UI;
 
 namespace CMS.Admin
 {
-    public partial class Login : Page
+    public partial class Login : System.Web.UI.Page
     {
         protected void Page_Load(object sender, EventArgs e)
         {

@@ -1,3 +1,4 @@
+using CMS.Code;
 using System;
 
 namespace CMS.DbModule

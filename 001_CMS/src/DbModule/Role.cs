@@ -1,3 +1,4 @@
+using CMS.Code;
 namespace CMS.DbModule
 {
     using System;

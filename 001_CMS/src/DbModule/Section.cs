@@ -1,3 +1,4 @@
+using CMS.Code;
 using System;
 using System.Collections.Generic;
 namespace CMS.DbModule
