@@ -36,17 +36,20 @@ namespace CMS
             }
             else if (Request.QueryString["C"] != null)
             {
+                Page.RouteData.Values["id"] = Request.QueryString["C"];
                 var container = this.LoadControl("~/Module/CategoryContent.ascx") as CategoryContent;
                 ContentPlaceHolder.Controls.Add(container);
             }
             else if (Request.QueryString["S"] != null)
             {
+                Page.RouteData.Values["id"] = Request.QueryString["S"];
                 var container = this.LoadControl("~/Module/SectionContent.ascx") as SectionContent;
                 ContentPlaceHolder.Controls.Add(container);
             }
             else if (Request.QueryString["A"] != null)
             {
 
+                Page.RouteData.Values["id"] = Request.QueryString["A"];
                 var container = this.LoadControl("~/Module/ArticleContent.ascx") as ArticleContent;
                 ContentPlaceHolder.Controls.Add(container);
             }

@@ -86,7 +86,7 @@ namespace CMS.Module
                 // The link holds the id plus a readable slug, for example id 7 titled "Hello
                 // World" gives "/Article/7~hello_world.aspx".
                 stb.AppendFormat("<p class=\"clr\"><a href=\"/Article/{0}~{1}\">Read More »</a></p>", article.ArticleId, HttpUtility.HtmlAttributeEncode(Helper.CreateCleanUrl(article.Title)));
-                if (!article.Publish)    stb.AppendFormat("<p class=\"clr\">Unpublish : <a href=\"Article.aspx?id={0}\">Change Publish Mode »</a></p>", article.ArticleId);
+                if (!article.Publish)    stb.AppendFormat("<p class=\"clr\">Unpublish : <a href=\"/Article.aspx?id={0}\">Change Publish Mode »</a></p>", article.ArticleId);
                 stb.Append("</div>");
                 if (!article.Publish) stb.Append("</div>");
                 stb.Append("</div>");

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" AutoEventWireup="true" CodeBehind="PageContent.ascx.cs" Inherits="CMS.Module.PageContent" %>
+<asp:Literal ID="ContentLiteral" runat="server" />
