@@ -23,6 +23,12 @@ namespace CMS.Tests
             return Send(new HttpRequestMessage(HttpMethod.Get, new Uri(new Uri(Site), path)));
         }
 
+        /// <summary>Calls a method of a JSON web service.</summary>
+        public string Json(string path, string json)
+        {
+            return Send(new HttpRequestMessage(HttpMethod.Post, new Uri(new Uri(Site), path)) { Content = new StringContent(json, System.Text.Encoding.UTF8, "application/json") });
+        }
+
         /// <summary>Posts the page's form with its current values, the given fields changed
         /// (named by the end of their names) and the given button or event target.</summary>
         public string Post(string button, params string[] fields)

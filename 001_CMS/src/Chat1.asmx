@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="Chat1.asmx.cs" Class="CMS.Chat1" %>
