@@ -40,7 +40,9 @@ namespace CMS.Tests
             }
             if (button.StartsWith("__doPostBack:"))
             {
-                values["__EVENTTARGET"] = Name(button.Substring(13));
+                string[] target = button.Substring(13).Split(new[] { ':' }, 2);
+                values["__EVENTTARGET"] = Name(target[0]);
+                values["__EVENTARGUMENT"] = target.Length > 1 ? target[1] : "";
             }
             else
             {
@@ -107,6 +109,25 @@ namespace CMS.Tests
                 throw new InvalidOperationException((int)response.StatusCode + " from " + Url + "\n" + Html);
             }
             return Html;
+        }
+
+        /// <summary>Selects the row of a grid whose id column (the second) holds the id.</summary>
+        public string SelectRow(string grid, int id)
+        {
+            Match row = Regex.Match(Html, "Select\\$(\\d+)[^>]*>Edit</a></td><td>" + id + "</td>");
+            if (!row.Success)
+            {
+                throw new ArgumentException("no row " + id + " in " + Url);
+            }
+            return Post("__doPostBack:" + grid + ":Select$" + row.Groups[1].Value);
+        }
+
+        /// <summary>Signs in through the admin login page.</summary>
+        public Browser AdminLogIn(string name, string password)
+        {
+            Get("/Admin/Login.aspx");
+            Post("buttonLogOn", "UserTextBox", name, "PassTextBox", password);
+            return this;
         }
 
         /// <summary>Signs in through the site's login box.</summary>

@@ -46,6 +46,7 @@ namespace CMS
             Session["Role"] = role;
             Session["User"] = user.Name;
             Session["UserId"] = user.UserId;
+            Session["RoleId"] = user.RoleId;
             FormsAuthentication.SetAuthCookie(user.Name,
                 false);
             Response.Redirect("~/");

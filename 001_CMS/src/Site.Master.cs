@@ -102,6 +102,7 @@ namespace CMS
                 Session["Role"] = roleRow;
                 Session["User"] = user[0].Name;
                 Session["UserId"] = user[0].UserId;
+                Session["RoleId"] = user[0].RoleId;
                 FormsAuthentication.SetAuthCookie(user[0].Name,
                     false);
                 Response.Redirect(Request.Url.OriginalString);

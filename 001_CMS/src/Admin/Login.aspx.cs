@@ -27,6 +27,7 @@ namespace CMS.Admin
           
                 Session["User"] = result[0].Name;
                 Session["RoleId"] = result[0].RoleId;
+                Session["UserId"] = result[0].UserId;
                 Session["Role"] = role;
 
                   FormsAuthentication.SetAuthCookie(result[0].Name, false);
