@@ -42,7 +42,9 @@ namespace CMS.Tests
             siteMember.Get("/Admin/Login.aspx");
             Assert.That(siteMember.Url.AbsolutePath, Is.EqualTo("/AccessDenied.aspx"));
 
-            new Browser().Get("/Admin/Role/Default.aspx");
+            Browser anonymous = new Browser();
+            anonymous.Get("/Admin/Role/Default.aspx");
+            Assert.That(anonymous.Url.AbsolutePath, Is.EqualTo("/Admin/Login.aspx"));
         }
 
         [Test]
