@@ -32,6 +32,7 @@ start() {
   fastcgi-mono-server4 /applications=/:"$web"/ /socket=tcp:127.0.0.1:$fcgi >"$run/fastcgi.log" 2>&1 &
   cat >"$run/nginx.conf" <<CONF
 daemon off;
+user $(id -un) $(id -gn);
 pid $run/nginx/nginx.pid;
 error_log $run/nginx/error.log;
 events {}
@@ -59,7 +60,7 @@ http {
 CONF
   nginx -c "$run/nginx.conf" -p "$run/nginx" &
   for _ in $(seq 120); do
-    curl -s -o /dev/null "http://127.0.0.1:$port/Tiki.aspx" && break
+    curl -sf -o /dev/null "http://127.0.0.1:$port/Tiki.aspx" && break
     sleep 1
   done
   echo "The site is at http://127.0.0.1:$port/"
