@@ -112,6 +112,13 @@ namespace CMS.Tests
 
             Assert.That(reply, Is.EqualTo("{\"d\":\"" + name + ":hello\\r\\n" + name + ":world\\r\\n!#" + (last + 2) + "\"}"));
             Assert.That(browser.Json("/Chat1.asmx/GetMessage", "{\"lastMessageId\":" + (last + 2) + "}"), Is.EqualTo("{\"d\":\"\"}"));
+
+            foreach (Browser refused in new[] { new Browser(), new Browser().LogIn(Db.User(Guest), "pw") })
+            {
+                Assert.Throws<InvalidOperationException>(() => refused.Json("/Chat1.asmx/AddMessage", "{\"message\":\"unseen\"}"));
+                Assert.Throws<InvalidOperationException>(() => refused.Json("/Chat1.asmx/GetMessage", "{\"lastMessageId\":" + last + "}"));
+            }
+            Assert.That(Db.Scalar("SELECT COUNT(*) FROM Chat WHERE ChatId > @p0", last), Is.EqualTo(2));
         }
 
         [Test]

@@ -21,9 +21,13 @@ namespace CMS
             return "Hello World";
         }
 
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public string GetMessage(int lastMessageId)
         {
+            if (Session["User"] == null || !((DataSet.RoleRow)Session["Role"]).Chat)
+            {
+                throw new System.UnauthorizedAccessException();
+            }
             DataSet.ChatDataTable tb = new DataSetTableAdapters.ChatTableAdapter().GetMessagesById(lastMessageId);
             StringBuilder result = new StringBuilder(string.Empty);
             if (tb.Count > 0)
@@ -42,9 +46,13 @@ namespace CMS
         }
     
 
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public string AddMessage(string message)
         {
+            if (Session["User"] == null || !((DataSet.RoleRow)Session["Role"]).Chat)
+            {
+                throw new System.UnauthorizedAccessException();
+            }
             DataSetTableAdapters.ChatTableAdapter tb =
                 new DataSetTableAdapters.ChatTableAdapter();
             tb.Insert(User.Identity.Name, message);
