@@ -92,6 +92,12 @@ namespace CMS.Tests
             Match row = Regex.Match(inbox, "<td>" + sender + "</td><td><a href=\"Action.aspx\\?id=(\\d+)\">Hi there</a></td><td>[^\n]*checked=\"checked\"");
             Assert.That(row.Success, inbox);
 
+            Browser other = new Browser().LogIn(Db.User(Member), "pw");
+            other.Get("/Message/Action.aspx?id=" + row.Groups[1].Value);
+            Assert.That(other.Url.AbsolutePath, Is.EqualTo("/AccessDenied.aspx"));
+            StringAssert.DoesNotContain("How are you?", other.Html);
+            StringAssert.Contains("checked", Regex.Match(to.Get("/Message/Default.aspx"), "Hi there.*?</tr>", RegexOptions.Singleline).Value);
+
             string read = to.Get("/Message/Action.aspx?id=" + row.Groups[1].Value);
             StringAssert.Contains("From: " + sender, read);
             StringAssert.Contains("How are you?", read);

@@ -134,6 +134,7 @@ namespace CMS
         public class MessageRow : DataRow
         {
             internal MessageRow(DataRowBuilder builder) : base(builder) { }
+            public int ToId { get { return (int)this["ToId"]; } }
             public bool UnRead { get { return (bool)this["UnRead"]; } set { this["UnRead"] = value; } }
         }
 

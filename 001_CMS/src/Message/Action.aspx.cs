@@ -30,6 +30,10 @@ namespace CMS.Message
                             new DataSetTableAdapters.MessageTableAdapter();
 
                         DataSet.MessageRow row = tb.GetDataById(id)[0];
+                        if (row.ToId != (int)Session["UserId"])
+                        {
+                            Response.Redirect("~/AccessDenied.aspx");
+                        }
                         row.UnRead = false;
 
                         tb.Update(row);
