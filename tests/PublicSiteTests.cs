@@ -11,12 +11,12 @@ namespace CMS.Tests
 
         private static int Category(bool newToOld, int? sectionId = null)
         {
-            return Db.Insert("INSERT INTO Category (SectionId, Title, Description, ArticleComment, NewToOld) VALUES (@p0, 'Cat', 'About cats', 0, @p1)", sectionId, newToOld);
+            return Db.Insert("INSERT INTO Category (SectionId, Title, Description, ArticleComment, NewToOld) VALUES (@p0, 'Cat', 'Cats & dogs', 0, @p1)", sectionId, newToOld);
         }
 
         private static int Article(int categoryId, string title, bool publish, DateTime date)
         {
-            return Db.Insert("INSERT INTO Article (categoryId, Title, Intro, body, GreatDate, Hits, Publish) VALUES (@p0, @p1, 'Intro', 'Body', @p2, 0, @p3)", categoryId, title, date, publish);
+            return Db.Insert("INSERT INTO Article (categoryId, Title, Intro, body, GreatDate, Hits, Publish) VALUES (@p0, @p1, 'Fish & chips', 'Body', @p2, 0, @p3)", categoryId, title, date, publish);
         }
 
         [Test]
@@ -41,7 +41,7 @@ namespace CMS.Tests
         [Test]
         public void ASectionListsTheNewestPublishedArticlesOfEachCategory()
         {
-            int section = Db.Insert("INSERT INTO Sections (Title, Description, ArticleCount) VALUES ('Zoo', 'Animals', 2)");
+            int section = Db.Insert("INSERT INTO Sections (Title, Description, ArticleCount) VALUES ('Zoo', 'Birds & bees', 2)");
             int category = Category(true, section);
             Article(category, "Oldest", true, new DateTime(2020, 1, 1));
             Article(category, "Middle", true, new DateTime(2021, 1, 1));
@@ -56,6 +56,8 @@ namespace CMS.Tests
                 StringAssert.DoesNotContain(">Oldest</a>", html, path);
                 StringAssert.DoesNotContain(">Hidden</a>", html, path);
                 StringAssert.Contains("/Category/" + category + "~cat.aspx", html, path);
+                StringAssert.Contains("<p>Birds &amp; bees</p>", html, path);
+                StringAssert.Contains("<p>Cats &amp; dogs</p>", html, path);
             }
         }
 
@@ -113,6 +115,7 @@ namespace CMS.Tests
             string editor = new Browser().LogIn(Db.User(Administrator), "pw").Get("/Article/" + article + "~counted.aspx");
 
             StringAssert.Contains("Views:1<", first);
+            StringAssert.Contains("<p>Fish &amp; chips</p>", first);
             StringAssert.Contains("Views:2<", member);
             StringAssert.Contains("Views:3<", editor);
             StringAssert.DoesNotContain(">Edit</a>", first + member);

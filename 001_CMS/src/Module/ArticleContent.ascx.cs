@@ -38,7 +38,7 @@ namespace CMS.Module
                 sb.AppendFormat("<img src=\"{0}\" >", HttpUtility.HtmlAttributeEncode(article.ImageSrc));
             }
 
-            sb.AppendFormat("<p>{0}</p>", article.Intro);
+            sb.AppendFormat("<p>{0}</p>", HttpUtility.HtmlEncode(article.Intro));
             sb.Append("<div class=\"clr\"></div>");
             if (article.body != null)
             {

@@ -22,7 +22,7 @@ namespace CMS.Module
             sb.Append("<div class=\"section\">");
             sb.AppendFormat("<h3>{0}</h3>", HttpUtility.HtmlEncode(sectionsRow.Title));
             if (sectionsRow.Description != null)
-                sb.AppendFormat("<p>{0}</p>", sectionsRow.Description);
+                sb.AppendFormat("<p>{0}</p>", HttpUtility.HtmlEncode(sectionsRow.Description));
             sb.Append("</div>");
 
 
@@ -41,7 +41,7 @@ namespace CMS.Module
                 {
                     sb.AppendFormat("<img src=\"{0}\" >", HttpUtility.HtmlAttributeEncode(row.ImagSrc));
                 }
-                if (row.Description != null) sb.AppendFormat("<p>{0}</p>", row.Description);
+                if (row.Description != null) sb.AppendFormat("<p>{0}</p>", HttpUtility.HtmlEncode(row.Description));
 
 
                 sb.Append("</div>");
