@@ -2,8 +2,8 @@
 <asp:Content ID="Content" ContentPlaceHolderID="ContentContentPlaceHolder" runat="server">
     <h3>Register</h3>
     <asp:Label ID="MsgLabel" runat="server" Visible="false" CssClass="message" />
-    <asp:FormView ID="RigsterFormView" runat="server" DataSourceID="RigsterSqlDataSource" DefaultMode="Insert"
-        OnItemInserting="RigsterFormView_ItemInserting" OnItemInserted="RigsterFormView_ItemInserted">
+    <asp:FormView ID="RegisterFormView" runat="server" DataSourceID="RegisterSqlDataSource" DefaultMode="Insert"
+        OnItemInserting="RegisterFormView_ItemInserting" OnItemInserted="RegisterFormView_ItemInserted">
         <InsertItemTemplate>
             Name <asp:TextBox ID="NameTextBox" runat="server" Text='<%# Bind("Name") %>' />
             <asp:RequiredFieldValidator ID="NameRequired" runat="server" ControlToValidate="NameTextBox" Text="*" /><br />
@@ -14,7 +14,7 @@
             <asp:Button ID="InsertButton" runat="server" CommandName="Insert" Text="Register" />
         </InsertItemTemplate>
     </asp:FormView>
-    <asp:SqlDataSource ID="RigsterSqlDataSource" runat="server" ConnectionString="<%$ ConnectionStrings:CMSConnectionString %>"
+    <asp:SqlDataSource ID="RegisterSqlDataSource" runat="server" ConnectionString="<%$ ConnectionStrings:CMSConnectionString %>"
         InsertCommand="INSERT INTO [User] (Name, PassWord, RoleId, Email, RegisterDate, Block) VALUES (@Name, @PassWord, @RoleId, @Email, @RegisterDate, @Block)">
         <InsertParameters>
             <asp:Parameter Name="Name" Type="String" />

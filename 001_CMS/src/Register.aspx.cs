@@ -15,7 +15,7 @@ namespace CMS
         {
         
         }
-        protected void RigsterFormView_ItemInserting(object sender, FormViewInsertEventArgs e)
+        protected void RegisterFormView_ItemInserting(object sender, FormViewInsertEventArgs e)
         {
             DataSetTableAdapters.UserTableAdapter user=new DataSetTableAdapters.UserTableAdapter();
             if (((int)user.UserExist(e.Values["Name"].ToString())) != 0)
@@ -38,7 +38,7 @@ namespace CMS
 
         }
 
-        protected void RigsterFormView_ItemInserted(object sender, FormViewInsertedEventArgs e)
+        protected void RegisterFormView_ItemInserted(object sender, FormViewInsertedEventArgs e)
         {
             DataSet.UserRow user = new DataSetTableAdapters.UserTableAdapter().Login(""+e.Values["Name"], ""+e.Values["PassWord"])[0];
             DataSet.RoleRow role = new DataSetTableAdapters.RoleTableAdapter().GetDataById((int)e.Values["RoleId"])[0];

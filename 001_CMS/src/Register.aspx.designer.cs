@@ -4,8 +4,8 @@ namespace CMS
     {
         protected global::System.Web.UI.WebControls.Label MsgLabel;
 
-        protected global::System.Web.UI.WebControls.FormView RigsterFormView;
+        protected global::System.Web.UI.WebControls.FormView RegisterFormView;
 
-        protected global::System.Web.UI.WebControls.SqlDataSource RigsterSqlDataSource;
+        protected global::System.Web.UI.WebControls.SqlDataSource RegisterSqlDataSource;
     }
 }

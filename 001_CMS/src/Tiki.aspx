@@ -1,4 +1,4 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Tiki.aspx.cs" Inherits="CMS.tttaspx" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Tiki.aspx.cs" Inherits="CMS.Tiki" %>
 <!DOCTYPE html>
 <html>
 <head runat="server">

@@ -5,7 +5,7 @@ using System.Web.UI.WebControls;
 
 namespace CMS
 {
-    public partial class tttaspx : System.Web.UI.Page
+    public partial class Tiki : System.Web.UI.Page
     {
         protected void Page_Load(object sender, EventArgs e)
         {

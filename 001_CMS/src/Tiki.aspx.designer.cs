@@ -1,6 +1,6 @@
 namespace CMS
 {
-    public partial class tttaspx
+    public partial class Tiki
     {
         protected global::System.Web.UI.HtmlControls.HtmlForm form1;
 
