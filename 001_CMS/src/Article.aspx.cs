@@ -99,8 +99,8 @@ namespace CMS
                 DropDownList sectionDropDownList = ArticleFormView.FindControl("SectionDropDownListU") as DropDownList;
                 sectionDropDownList.SelectedValue = categoryRow.SectionId+"";
 
-                sectionDropDownList = ArticleFormView.FindControl("CategoryDropDownListU") as DropDownList;
-                sectionDropDownList.SelectedValue = categoryRow.CategoryId + "";
+                DropDownList categoryDropDownList = ArticleFormView.FindControl("CategoryDropDownListU") as DropDownList;
+                categoryDropDownList.SelectedValue = categoryRow.CategoryId + "";
 
             }
         }

@@ -28,9 +28,9 @@ namespace CMS.Module
 
             CMS.DataSetTableAdapters.CategoryTableAdapter adapter = new CMS.DataSetTableAdapters.CategoryTableAdapter();
 
-            DataSet.CategoryDataTable categotyDataTable = adapter.GetDataBySectionId(id);
+            DataSet.CategoryDataTable categoryDataTable = adapter.GetDataBySectionId(id);
 
-            foreach (var row in categotyDataTable)
+            foreach (var row in categoryDataTable)
             {
                 sb.Append("<div class=\"section-category\" >");
 

@@ -72,8 +72,8 @@ namespace CMS.Admin.Article
                 var dpSection = ArticleFormView.FindControl("SectionDropDownListU") as DropDownList;
                 dpSection.SelectedValue = crow.SectionId.ToString();
 
-                var dpCategroy = ArticleFormView.FindControl("CategoryDropDownListU") as DropDownList;
-                dpCategroy.SelectedValue = crow.CategoryId.ToString();
+                var dpCategory = ArticleFormView.FindControl("CategoryDropDownListU") as DropDownList;
+                dpCategory.SelectedValue = crow.CategoryId.ToString();
             }
         }
 
