@@ -56,8 +56,7 @@ namespace CMS
             DataSetTableAdapters.ChatTableAdapter tb =
                 new DataSetTableAdapters.ChatTableAdapter();
             tb.Insert(User.Identity.Name, message);
-            StringBuilder result = new StringBuilder(string.Empty);
-            return result.ToString();
+            return string.Empty;
         }
 
 }

@@ -19,7 +19,7 @@ namespace CMS
             //default page
             if (Request.Url.PathAndQuery == "/default.aspx")
             {
-                DataSet.MenuRow menuRow = new MenuTableAdapter().GetDataByFirstMenu((int)Session["lang"])[0];
+                DataSet.MenuRow menuRow = new MenuTableAdapter().GetDataByFirstMenu((int)Session["Lang"])[0];
                 Response.Redirect("/" + menuRow.Location);
 
             }

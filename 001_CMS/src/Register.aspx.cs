@@ -27,7 +27,7 @@ namespace CMS
             else
             {
                 // add roleid
-                e.Values["RoleId"] = (int)1;
+                e.Values["RoleId"] = 1;
 
                 // add register date
                 e.Values["RegisterDate"] = DateTime.Now.Date;

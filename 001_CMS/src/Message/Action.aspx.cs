@@ -50,7 +50,7 @@ namespace CMS.Message
         }
         protected void MessageFormView_ItemInserting(object sender, FormViewInsertEventArgs e)
         {
-            e.Values["FromId"] = (int)Session["UserId"];
+            e.Values["FromId"] = Session["UserId"];
         }
 
         protected void MessageFormView_ItemInserted(object sender, FormViewInsertedEventArgs e)
