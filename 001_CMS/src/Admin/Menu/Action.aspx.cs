@@ -157,6 +157,15 @@ namespace CMS.Admin.Menu
             Response.Redirect("Default.aspx");
         }
 
-   protected System.Web.UI.WebControls.FormView MenuFormView;    protected System.Web.UI.WebControls.SqlDataSource MenuSqlDataSource;    protected System.Web.UI.WebControls.SqlDataSource PageSqlDataSource;    protected System.Web.UI.WebControls.SqlDataSource CategorySqlDataSource;    protected System.Web.UI.WebControls.SqlDataSource SectionSqlDataSource;}
+        protected System.Web.UI.WebControls.FormView MenuFormView;
+
+        protected System.Web.UI.WebControls.SqlDataSource MenuSqlDataSource;
+
+        protected System.Web.UI.WebControls.SqlDataSource PageSqlDataSource;
+
+        protected System.Web.UI.WebControls.SqlDataSource CategorySqlDataSource;
+
+        protected System.Web.UI.WebControls.SqlDataSource SectionSqlDataSource;
+    }
 
 }

@@ -26,5 +26,12 @@ namespace CMS.Admin.Menu
             Response.Redirect(string.Format("Action.aspx?id={0}", id));
         }
 
-   protected System.Web.UI.WebControls.DropDownList LangDropDownList;    protected System.Web.UI.WebControls.GridView MenuGridView;    protected System.Web.UI.WebControls.SqlDataSource LanguageSqlDataSource;    protected System.Web.UI.WebControls.SqlDataSource MenuSqlDataSource;}
+        protected System.Web.UI.WebControls.DropDownList LangDropDownList;
+
+        protected System.Web.UI.WebControls.GridView MenuGridView;
+
+        protected System.Web.UI.WebControls.SqlDataSource LanguageSqlDataSource;
+
+        protected System.Web.UI.WebControls.SqlDataSource MenuSqlDataSource;
+    }
 }

@@ -24,5 +24,10 @@ protected void UserGridView_SelectedIndexChanging(object sender, GridViewSelectE
             Response.Redirect(string.Format("Add.aspx?id={0}", id));
         }
 
-   protected System.Web.UI.WebControls.GridView UserGridView;    protected System.Web.UI.WebControls.HyperLink AddHyperLink;    protected System.Web.UI.WebControls.SqlDataSource UserSqlDataSource;}
+        protected System.Web.UI.WebControls.GridView UserGridView;
+
+        protected System.Web.UI.WebControls.HyperLink AddHyperLink;
+
+        protected System.Web.UI.WebControls.SqlDataSource UserSqlDataSource;
+    }
 }
